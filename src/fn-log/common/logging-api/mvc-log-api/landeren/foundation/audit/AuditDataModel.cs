@@ -20,16 +20,15 @@ namespace LandeRen.Foundation.Audit
         
         public override string ToString()
         {
-            AuditDataModel thisObj = this;
             var strBuild = new System.Text.StringBuilder();
-            strBuild.Append(thisObj.createdOn);
-            strBuild.Append(thisObj.customerId);
-            strBuild.Append(thisObj.type);
-            strBuild.Append(thisObj.appName);
-            strBuild.Append(thisObj.category);
-            strBuild.Append(thisObj.subject);
-            strBuild.Append(thisObj.@object);
-            strBuild.Append(thisObj.dataModel);
+            strBuild.Append(createdOn);
+            strBuild.Append(customerId);
+            strBuild.Append(type);
+            strBuild.Append(appName);
+            strBuild.Append(category);
+            strBuild.Append(subject);
+            strBuild.Append(@object);
+            strBuild.Append(dataModel);
             return strBuild.ToString();
         }
     }
